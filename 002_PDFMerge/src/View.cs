@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+
+namespace PDF_Merge {
+    /// <summary>
+    /// class with base functionality available for Views
+    /// </summary>
+    internal class View {
+        /// <summary>
+        /// constructor
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public View() {
+        }
+    }
+}
