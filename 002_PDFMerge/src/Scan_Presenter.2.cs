@@ -1,9 +1,4 @@
-using ExportModule.PDF;
-using ExportModule.Table;
-using ExportModule.UserMessage;
-using FileSystemItems;
 using log4net;
-using PDF_Merge.Class_Files;
 using System;
 using System.Configuration;
 using System.Data;
@@ -44,9 +39,8 @@ namespace PDF_Merge
                             this.tab_status.Controls.Add(_mainForm.MergeProcessPresenterObj);
                             _mainForm.MergeProcessPresenterObj.Visible = true;
                             // Output goes to a fixed subfolder under the chosen saving path. With
-                            // the default path this is the Desktop folder followed by a backslash
-                            // and that subfolder name.
-                            _mainForm.MergeProcessPresenterObj.SetDataTableToGrid(m_objDataTable, txt_savingpath.Text + "\\PrinoVex PDF Watermark", m_folderPath);
+                            // the default path this is that subfolder of the Desktop folder.
+                            _mainForm.MergeProcessPresenterObj.SetDataTableToGrid(m_objDataTable, System.IO.Path.Combine(txt_savingpath.Text, "PrinoVex PDF Watermark"), m_folderPath);
                             // Back stays disabled once the status view is handed the table, so the
                             // list cannot be edited while it is being processed.
                             _mainForm.MergeProcessPresenterObj.btn_back.Enabled = false;
@@ -61,7 +55,7 @@ namespace PDF_Merge
                         DataTable dtMP = new DataTable();
                         this.tab_status.Controls.Add(_mainForm.MergeProcessPresenterObj);
                         _mainForm.MergeProcessPresenterObj.Visible = true;
-                        _mainForm.MergeProcessPresenterObj.SetDataTableToGrid(m_objDataTable, txt_savingpath.Text + "\\PrinoVex PDF Watermark",m_folderPath);
+                        _mainForm.MergeProcessPresenterObj.SetDataTableToGrid(m_objDataTable, System.IO.Path.Combine(txt_savingpath.Text, "PrinoVex PDF Watermark"),m_folderPath);
                         _mainForm.MergeProcessPresenterObj.btn_back.Enabled = false;
                     }
                 }
@@ -211,7 +205,7 @@ namespace PDF_Merge
             {
                 // The buy address comes from the BuyWebsite app setting. If the setting is missing
                 // or cannot be opened, the failure is only logged.
-                System.Diagnostics.Process.Start(ConfigurationManager.AppSettings.Get("BuyWebsite"));
+                OpenAddress(ConfigurationManager.AppSettings.Get("BuyWebsite"));
             }
             catch (Exception ex)
             {
@@ -224,7 +218,7 @@ namespace PDF_Merge
             string strFunctionName = "website_Click";
             try
             {
-                Process.Start("http://docs.vendor.example/pdf-watermark/");
+                OpenAddress("http://docs.vendor.example/pdf-watermark/");
             }
             catch (Exception ex)
             {
@@ -237,7 +231,7 @@ namespace PDF_Merge
             string strFunctionName = "support_Click";
             try
             {
-                Process.Start("http://www.vendor.example/live-support/");
+                OpenAddress("http://www.vendor.example/live-support/");
 
             }
             catch (Exception ex)

@@ -362,7 +362,7 @@ namespace PDF_Merge
                 {
                     // Deletes pad.pcf next to the running assembly; the new key is not asked for
                     // here. Answering No changes nothing.
-                    ValidateParameters.DeletePCFFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\pad.pcf");
+                    ValidateParameters.DeletePCFFile(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "pad.pcf"));
                 }
                 else
                 {

@@ -63,6 +63,20 @@ namespace PDF_Merge {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HideCancelWindow() => scanning.Hide();
 
+        /// <summary>
+        /// Commits a password being typed before the folder scan rebinds the grid.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void GetGridViewActionsEvent() => gv_Files.EndEdit();
+
+        /// <summary>
+        /// Hands an address to the browser. Mono's shell execute fails for an address even when
+        /// xdg-open is there, so on Linux xdg-open is started with it.
+        /// </summary>
+        private static void OpenAddress(string p_address) => System.Diagnostics.Process.Start(System.Environment.OSVersion.Platform == System.PlatformID.Unix
+            ? new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + p_address + "\"") { UseShellExecute = false }
+            : new System.Diagnostics.ProcessStartInfo(p_address));
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RefreshGrid() {
             // Update paints only regions already invalidated, while Refresh invalidates the whole

@@ -4,16 +4,12 @@ using log4net;
 using System.Drawing;
 using System.Windows.Forms;
 using SysFramework.Tools;
-using SysFramework.SysSettings;
 using PDFView;
-using SysLocalLibrary;
 using System.Security.Principal;
 using System.Runtime.Versioning;
 using System.IO;
 using SysStartUpHelper;
-using SysFileSystem;
 using Aspose.Pdf.Facades;
-using ImageMagick;
 namespace PDF_Merge
 {
     partial class Scan_Presenter

@@ -4,12 +4,10 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using PDF_Merge.Resources;
 using PDF_Merge;
 using SYSLocalLibrary;
 using log4net;
 using System.Reflection;
-using PDF_Merge.ViewPassword;
 using SysFramework.Tools.SysTableLayout;
 using SysFramework.Tools;
 using PDF_Merge.UserControls;
@@ -192,7 +190,7 @@ namespace PDF_Merge
 
                 // Reactivation is offered only in a full build, when pad.pcf sits beside the
                 // executable, and when the main form is not already reactivating.
-                if (!Common.IsDemo && File.Exists(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\pad.pcf") && !mainForm.reActivatetion)
+                if (!Common.IsDemo && File.Exists(Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "pad.pcf")) && !mainForm.reActivatetion)
                 {
                     reActivateLicenseToolStripMenuItem.Enabled = true;
                 }
@@ -216,12 +214,12 @@ namespace PDF_Merge
         {
             try
             {
-                string outputfile = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\Preview";
+                string outputfile = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Preview");
 
                 pdfViewer1 = new PDFView.PDFViewer();
                 try
                 {
-                    pdfViewer1.FileName = outputfile + "\\Preview.pdf";
+                    pdfViewer1.FileName = Path.Combine(outputfile, "Preview.pdf");
                 }
                 catch (Exception)
                 {
@@ -397,7 +395,7 @@ namespace PDF_Merge
         {
             try
             {
-                string outputfile = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\Preview";
+                string outputfile = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Preview");
                 // The Preview folder beside the executable is created on first use, since the
                 // watermark call writes its output there.
                 if (!Directory.Exists(outputfile))
@@ -545,6 +543,7 @@ namespace PDF_Merge
                     m_objDataTable.Rows.Clear();
                     m_objDataTable.Columns.Clear();
                     m_objDataTable.Constraints.Clear();
+                    Common.f_lstFileName.Clear();
                     m_objPresenter.AddColumsInGridView();
                     Common.isAddNext = true;
                     tabControl_split_merge.SelectedTab = tabPage_AddPDF;

@@ -5,14 +5,14 @@ namespace PDFView.ConvertPDF
 {
     /// <summary>
     /// Sequential layout keeps field order matching the native revision struct; reordering breaks
-    /// marshalling.
+    /// marshalling. The revision fields are C longs: 8 bytes on 64-bit Linux.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
     internal struct GS_Revision
     {
         public IntPtr strProduct;
         public IntPtr strCopyright;
-        public int intRevision;
-        public int intRevisionDate;
+        public long intRevision;
+        public long intRevisionDate;
     }
 }
