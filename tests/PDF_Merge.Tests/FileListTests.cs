@@ -8,8 +8,6 @@ namespace PDF_Merge.Tests
 {
     public class FileListTests : MainFormTest
     {
-        private string SelectedTab => Gui.Run(() => Gui.Find<TabControl>(Main, "tabControl_split_merge").SelectedTab.Name);
-
         /// <summary>Clicks the row's first cell, as the user does before Remove or Move.</summary>
         private void ClickRow(int p_row) => Gui.Run(() =>
         {
