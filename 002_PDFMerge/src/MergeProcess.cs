@@ -19,6 +19,7 @@ namespace PDF_Merge
         private const string m_strclassName = "MergeProcess";
         private const float MillimetreInPoints = 72f / 25.4f;
         private static ILog m_objLogFile = LogManager.GetLogger(m_strclassName);
+        private static readonly object m_objFontsLock = new object();
         private static bool m_isFontsRegistered = false;
         private BackgroundWorker m_objWorker = null;
         private string m_strFolderPath = null;
@@ -49,7 +50,6 @@ namespace PDF_Merge
         public string WatermarkApplyerAspose(string p_strFilePath, string p_strOutputFolder, int p_index, string p_strPassword, ref iTextSharp.text.Document p_objDocument, object p_objBookMarks, bool p_isPreview)
         {
             string reason = null;
-            string outputFile = null;
             try
             {
                 if (Common.IsDemo && p_index >= 5)
@@ -61,7 +61,7 @@ namespace PDF_Merge
                     bool isPrint = Common.isprint && !p_isPreview;
                     string outputFolder = isPrint ? Path.Combine(Path.GetTempPath(), "PDF_Merge_Print") : GetOutputFolder(p_strFilePath, p_strOutputFolder);
                     Directory.CreateDirectory(outputFolder);
-                    outputFile = Path.Combine(outputFolder, p_isPreview ? "Preview.pdf" : Path.GetFileName(p_strFilePath));
+                    string outputFile = Path.Combine(outputFolder, p_isPreview ? "Preview.pdf" : Path.GetFileName(p_strFilePath));
                     Stamp(p_strFilePath, outputFile, p_strPassword, !p_isPreview && !isPrint && !Common.isRemoveEncryption);
                     if (isPrint)
                     {
@@ -77,8 +77,6 @@ namespace PDF_Merge
             {
                 m_objLogFile.Error(string.Concat("Class Name: ", m_strclassName, "Function Name: WatermarkApplyerAspose", ex));
                 reason = "Failed: " + (ex is BadPasswordException ? "the password is missing or not correct." : ex.Message);
-                if (outputFile != null && File.Exists(outputFile))
-                    File.Delete(outputFile);
             }
             if (m_objWorker != null)
                 m_objWorker.ReportProgress(p_index, reason);
@@ -173,7 +171,8 @@ namespace PDF_Merge
                 iTextSharp.text.Image image = Common.isImageWatermark ? LoadImage(Common.str_ImagePath) : null;
                 BaseFont font = image == null ? GetFont() : null;
                 string text = Common.isDateWatermark ? Common.str_DateWatermark : Common.str_TextWatermark;
-                using (FileStream output = new FileStream(p_strOutputFile, FileMode.Create))
+                FileStream output = new FileStream(p_strOutputFile, FileMode.Create);
+                try
                 {
                     PdfStamper stamper = new PdfStamper(reader, output);
                     if (p_isKeepPassword && password != null && reader.IsEncrypted())
@@ -196,6 +195,17 @@ namespace PDF_Merge
                             DrawDemoWord(stamper.GetOverContent(page), box);
                     }
                     stamper.Close();
+                }
+                catch (Exception)
+                {
+                    // A copy that could not be written whole is not left behind.
+                    output.Close();
+                    File.Delete(p_strOutputFile);
+                    throw;
+                }
+                finally
+                {
+                    output.Close();
                 }
             }
             finally
@@ -291,11 +301,18 @@ namespace PDF_Merge
         {
             bool isBold = Common.fontstyle == "Bold";
             bool isItalic = Common.fontstyle == "Italic";
-            lock (m_strclassName)
+            lock (m_objFontsLock)
             {
                 if (!m_isFontsRegistered)
                 {
                     iTextSharp.text.FontFactory.RegisterDirectories();
+                    // RegisterDirectories does not look into the subfolders where Linux keeps its
+                    // fonts.
+                    if (Directory.Exists("/usr/share/fonts"))
+                    {
+                        foreach (string folder in Directory.GetDirectories("/usr/share/fonts", "*", SearchOption.AllDirectories))
+                            iTextSharp.text.FontFactory.RegisterDirectory(folder);
+                    }
                     m_isFontsRegistered = true;
                 }
             }

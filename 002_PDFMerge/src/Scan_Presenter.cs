@@ -540,10 +540,12 @@ namespace PDF_Merge
                 Common.merge = false;
                 if (!p_flag)
                 {
+                    Common.RemoveAllbtnClicked = true;
                     m_objDataTable.Rows.Clear();
                     m_objDataTable.Columns.Clear();
                     m_objDataTable.Constraints.Clear();
                     Common.f_lstFileName.Clear();
+                    Common.RemoveAllbtnClicked = false;
                     m_objPresenter.AddColumsInGridView();
                     Common.isAddNext = true;
                     tabControl_split_merge.SelectedTab = tabPage_AddPDF;

@@ -70,13 +70,13 @@ namespace PDF_Merge.Tests
         [Fact]
         public void RemoveTakesTheCurrentRowAndForgetsItsFile()
         {
-            string a = MakePdf("a.pdf"), b = MakePdf("b.pdf", 1, "secret");
-            AddFiles(a, b);
+            string a = MakePdf("a.pdf"), b = MakePdf("b.pdf", 1, "secret"), c = MakePdf("c.pdf");
+            AddFiles(a, b, c);
             ClickRow(Names.ToList().IndexOf("b.pdf"));
             Click("btn_Remove");
-            Gui.WaitUntil(() => View.gv_Files.Rows.Count == 1);
-            Assert.Equal(new[] { "a.pdf" }, Names);
-            Assert.Equal(new[] { a }, Common.f_lstFileName);
+            Gui.WaitUntil(() => View.gv_Files.Rows.Count == 2);
+            Assert.Equal(new[] { "a.pdf", "c.pdf" }, Names.OrderBy(n => n));
+            Assert.Equal(new[] { a, c }, Common.f_lstFileName.OrderBy(n => n));
             Assert.Empty(View.ProtectedFiles);
         }
 

@@ -105,7 +105,8 @@ namespace PDF_Merge.Tests
         public void BackAfterAFinishedRunClearsTheList()
         {
             string file = MakePdf("a.pdf");
-            GoToSettings(file);
+            GoToSettings(file, MakePdf("b.pdf"));
+            Gui.Run(() => View.gv_Files.CurrentCell = View.gv_Files.Rows[0].Cells[0]);
             Generate();
             Click("btn_back");
             Gui.WaitUntil(() => SelectedTab == "tabPage_AddPDF");

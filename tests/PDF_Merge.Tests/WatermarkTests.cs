@@ -78,17 +78,17 @@ namespace PDF_Merge.Tests
         }
 
         [Fact]
-        public void FontStylesAndFamiliesThisMachineLacksUseStandardPdfFonts()
+        public void AFontFamilyThisMachineHasIsUsedAndOneItLacksFallsBackToAStandardPdfFont()
         {
             string file = MakePdf("a.pdf");
-            foreach (var style in new[] { new { Family = "Arial", Style = "Bold", Font = "Helvetica-Bold" }, new { Family = "Times New Roman", Style = "Italic", Font = "Times-Italic" }, new { Family = "Algerian", Style = "Underline", Font = "Helvetica" } })
+            foreach (var style in new[] { new { Family = "Arial", Style = "Bold", Font = "Helvetica-Bold" }, new { Family = "Times New Roman", Style = "Italic", Font = "Times-Italic" }, new { Family = "DejaVu Sans", Style = "Bold", Font = "DejaVuSans-Bold" }, new { Family = "Algerian", Style = "Underline", Font = "Helvetica" } })
             {
                 Common.FontFamily = style.Family;
                 Common.fontstyle = style.Style;
                 Assert.Null(Stamp(file));
                 PdfReader reader = new PdfReader(Output("a.pdf"));
                 PdfDictionary fonts = reader.GetPageN(1).GetAsDict(PdfName.Resources).GetAsDict(PdfName.Font);
-                Assert.Contains("/" + style.Font, fonts.Keys.Select(key => fonts.GetAsDict(key).GetAsName(PdfName.Basefont).ToString()));
+                Assert.Contains(fonts.Keys, key => fonts.GetAsDict(key).GetAsName(PdfName.Basefont).ToString().EndsWith(style.Font));
                 reader.Close();
             }
             Assert.Contains(" l\nS", PageContent(Output("a.pdf"), 1).Replace("\r", ""));
@@ -106,6 +106,7 @@ namespace PDF_Merge.Tests
                 Assert.Equal(filter.Pages, Enumerable.Range(1, 6).Where(page => PageContent(Output("six.pdf"), page).Contains("(CONFIDENTIAL)Tj")));
             }
             Common.ExtractValue = "7, 8";
+            File.Delete(Output("six.pdf"));
             Assert.Contains("none of the chosen pages", Stamp(file));
             Assert.False(File.Exists(Output("six.pdf")));
         }
@@ -185,6 +186,8 @@ namespace PDF_Merge.Tests
             Common.isRemoveEncryption = true;
             Assert.Null(Stamp(file, 0, "secret"));
             Assert.False(new PdfReader(Output("c.pdf")).IsEncrypted());
+            Assert.NotNull(Stamp(file, 0, "wrong"));
+            Assert.Contains("(CONFIDENTIAL)Tj", PageContent(Output("c.pdf"), 1));
 
             Common.isRemoveEncryption = false;
             Assert.Null(Stamp(file, 0, "secret", true));

@@ -67,6 +67,7 @@ namespace PDFView.ConvertPDF
                 "-sOutputFile=" + Path.Combine(p_strOutputFolder, "p%d.png"), p_strPdfFile
             };
             int code;
+            m_objMessages.Clear();
             lock (m_objLock)
             {
                 IntPtr instance;
