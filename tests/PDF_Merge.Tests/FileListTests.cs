@@ -49,13 +49,19 @@ namespace PDF_Merge.Tests
         [Fact]
         public void AddFolderListsThePdfsInTheFolderAndItsSubfolders()
         {
+            AddFiles(MakePdf("x.pdf"), MakePdf("y.pdf", 1, "secret"));
+            ClickRow(0);
             MakePdf("in/a.pdf");
-            MakePdf("in/sub/b.pdf");
+            MakePdf("in/sub/b.pdf", 1, "secret");
             File.WriteAllText(Path.Combine(Dir, "in", "notes.txt"), "not a PDF");
             Click("btn_addFolders");
             Gui.ChooseFolder(Path.Combine(Dir, "in"));
-            Gui.WaitUntil(() => View.gv_Files.Rows.Count == 2 && View.gv_Files.Visible && View.gv_Files.Columns[0].Width == 420);
-            Assert.Equal(new[] { "a.pdf", "b.pdf" }, Names);
+            Gui.WaitUntil(() => View.gv_Files.Rows.Count == 4 && View.gv_Files.Visible && View.gv_Files.Columns[0].Width == 420);
+            Gui.Run(() =>
+            {
+                Assert.Equal(new[] { "x.pdf", "y.pdf", "a.pdf", "b.pdf" }, Names);
+                Assert.Equal(new[] { true, false, true, false }, View.gv_Files.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].ReadOnly));
+            });
         }
 
         [Fact]
