@@ -17,7 +17,6 @@ namespace SysFramework.Tools
     /// <summary>Icon of an alert; (IconType)1 information, 2 warning, 3 question.</summary>
     public enum IconType
     {
-        None = 0,
         Information = 1,
         Warning = 2,
         Question = 3,
@@ -34,10 +33,8 @@ namespace SysFramework.Tools
             {
                 Icon systemIcon = icon == IconType.Information ? SystemIcons.Information
                     : icon == IconType.Warning ? SystemIcons.Warning
-                    : icon == IconType.Question ? SystemIcons.Question
-                    : icon == IconType.Error ? SystemIcons.Error : null;
-                if (systemIcon != null)
-                    form.Controls.Add(new PictureBox { Image = systemIcon.ToBitmap(), Location = new Point(12, 12), Size = new Size(32, 32) });
+                    : icon == IconType.Question ? SystemIcons.Question : SystemIcons.Error;
+                form.Controls.Add(new PictureBox { Image = systemIcon.ToBitmap(), Location = new Point(12, 12), Size = new Size(32, 32) });
                 form.Controls.Add(new Label { Text = text, Location = new Point(56, 12), Size = new Size(420, 90) });
                 if (choice == Choice.YesNo)
                 {

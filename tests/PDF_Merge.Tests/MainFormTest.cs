@@ -30,6 +30,9 @@ namespace PDF_Merge.Tests
         public virtual void Dispose()
         {
             Directory.Delete(Dir, true);
+            string tests = Path.GetDirectoryName(Dir);
+            if (!Directory.EnumerateFileSystemEntries(tests).Any())
+                Directory.Delete(tests);
         }
 
         /// <summary>Makes a PDF of p_pages pages, each reading "Page n", with a user password when given.</summary>
