@@ -85,9 +85,6 @@ namespace PDF_Merge
             if (AddFiles(files, out isDuplicate) > 0)
                 Common.IsEmpty = true;
             Common.IsDublicate = isDuplicate;
-            // DOChange clears the grid's columns before it binds the new table; unbound first, the
-            // grid has no rows left to paint without their columns.
-            m_objView.Invoke((MethodInvoker)delegate { m_objView.gv_Files.DataSource = null; });
             m_objView.DOChange(m_objDataTable);
             m_objView.Invoke((MethodInvoker)delegate
             {

@@ -440,6 +440,8 @@ namespace PDF_Merge
                 {
                     this.Invoke((MethodInvoker)delegate
                     {
+                        // Unbound first, the grid keeps no rows to paint without their columns.
+                        this.gv_Files.DataSource = null;
                         this.gv_Files.Columns.Clear();
                         this.gv_Files.Refresh();
 
