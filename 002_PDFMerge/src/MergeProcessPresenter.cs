@@ -23,7 +23,6 @@ namespace PDF_Merge
         private DataTable m_objStatusTable = null;
         private string m_strOutputFolder = null;
         private string m_strFolderPath = null;
-        private int m_iDoneCount = 0;
         private Label lbl_status;
         private DataGridView gv_Status;
         private SysButton btn_stop;
@@ -69,7 +68,6 @@ namespace PDF_Merge
             m_objFilesTable = p_objDataTable;
             m_strOutputFolder = p_strOutputFolder;
             m_strFolderPath = p_strFolderPath;
-            m_iDoneCount = 0;
             Common.stop = false;
             m_objStatusTable = new DataTable();
             m_objStatusTable.Columns.Add("File Name", typeof(string));
@@ -79,7 +77,6 @@ namespace PDF_Merge
             gv_Status.DataSource = m_objStatusTable;
             lbl_status.Text = Common.isprint ? "Printing " + Common.FileCountInGrid + " file(s)..." : "Watermarking " + Common.FileCountInGrid + " file(s) into " + m_strOutputFolder + " ...";
             btn_stop.Enabled = true;
-            btn_back.Enabled = false;
             m_objWorker.RunWorkerAsync();
         }
 
@@ -99,10 +96,7 @@ namespace PDF_Merge
         /// </summary>
         private void m_objWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            string reason = e.UserState as string;
-            if (reason == null)
-                m_iDoneCount++;
-            m_objStatusTable.Rows[e.ProgressPercentage][1] = reason ?? (Common.isprint ? "Done: printed" : "Done");
+            m_objStatusTable.Rows[e.ProgressPercentage][1] = (e.UserState as string) ?? (Common.isprint ? "Done: printed" : "Done");
         }
 
         private void m_objWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -114,7 +108,7 @@ namespace PDF_Merge
                 if (row[1].ToString() == "Waiting")
                     row[1] = "Stopped";
             }
-            lbl_status.Text = (Common.stop ? "Stopped. " : "Finished. ") + m_iDoneCount + " of " + Common.FileCountInGrid + " file(s) done" + (Common.isprint ? "." : ", saved in " + m_strOutputFolder + ".");
+            lbl_status.Text = (Common.stop ? "Stopped. " : "Finished. ") + m_objStatusTable.Select("Status LIKE 'Done%'").Length + " of " + Common.FileCountInGrid + " file(s) done" + (Common.isprint ? "." : ", saved in " + m_strOutputFolder + ".");
             btn_stop.Enabled = false;
             btn_back.Enabled = true;
         }
