@@ -82,8 +82,9 @@ namespace PDF_Merge
             Array.Sort(files, StringComparer.Ordinal);
             m_objDataTable = m_objDataTable.Copy();
             bool isDuplicate;
-            if (AddFiles(files, out isDuplicate) > 0)
-                Common.IsEmpty = true;
+            AddFiles(files, out isDuplicate);
+            // A folder whose PDFs are all listed already is not empty: it gets the duplicate alert.
+            Common.IsEmpty = files.Length > 0;
             Common.IsDublicate = isDuplicate;
             m_objView.DOChange(m_objDataTable);
             m_objView.Invoke((MethodInvoker)delegate
@@ -106,12 +107,10 @@ namespace PDF_Merge
 
         /// <summary>
         /// Adds a row for each file not listed yet; a protected file's password cell asks for the
-        /// password. Returns how many files were added; p_isDuplicate tells whether a file was listed
-        /// already.
+        /// password. p_isDuplicate tells whether a file was listed already.
         /// </summary>
-        private int AddFiles(IEnumerable<string> p_files, out bool p_isDuplicate)
+        private void AddFiles(IEnumerable<string> p_files, out bool p_isDuplicate)
         {
-            int addedCount = 0;
             p_isDuplicate = false;
             foreach (string filePath in p_files)
             {
@@ -128,9 +127,7 @@ namespace PDF_Merge
                 }
                 Common.f_lstFileName.Add(filePath);
                 m_objDataTable.Rows.Add(filePath, Path.GetFileName(filePath), password);
-                addedCount++;
             }
-            return addedCount;
         }
 
         private static bool IsProtected(string p_filePath)
@@ -154,9 +151,10 @@ namespace PDF_Merge
         }
 
         /// <summary>
-        /// Only a protected file's password cell can be edited; the path and name never.
+        /// Only a protected file's password cell can be edited; the path and name never. The move
+        /// buttons call it too: a moved row's data comes into another grid row, which keeps its rule.
         /// </summary>
-        private void SetPasswordCells()
+        public void SetPasswordCells()
         {
             DataGridView grid = m_objView.gv_Files;
             if (grid.Columns.Count < 3)

@@ -103,17 +103,16 @@ namespace PDF_Merge
             // a stale warning.
             if (Common.IsDublicate == true)
             {
-                this.BeginInvoke(new Action(() => gv_Files.Visible = false));
                 Common.IsDublicate = false;
                 string strMailcontent = "The following list of files are already added in the list.";
                 SysUtil.ShowAlert(Common.COMPANY + ' ' + Common.ProductName, strMailcontent, Choice.OKOnly, IconType.Information);
             }
-            // When IsEmpty is false, the grid is hidden and the empty-folder message is shown.
-            // Only when IsEmpty is true are the grid and list buttons enabled and ScanningStop
-            // reset.
+            // When IsEmpty is false, the empty-folder message is shown and the grid is hidden if it
+            // lists no file. Only when IsEmpty is true are the grid and list buttons enabled and
+            // ScanningStop reset.
             if (Common.IsEmpty == false)
             {
-                this.BeginInvoke(new Action(() => gv_Files.Visible = false));
+                this.BeginInvoke(new Action(() => gv_Files.Visible = gv_Files.Rows.Count > 0));
                 SysUtil.ShowAlert(Common.COMPANY + ' ' + Common.ProductName, Common.EmptyFolder, Choice.OKOnly, IconType.Information);
             }
             else
@@ -550,6 +549,7 @@ namespace PDF_Merge
                             // CurrentIndex is kept in step, so repeated presses and the edge
                             // checks see the new position.
                             Common.CurrentIndex = intSelectedIndex - 1;
+                            m_objPresenter.SetPasswordCells();
                         }
                     }
                 }
@@ -719,6 +719,7 @@ namespace PDF_Merge
                             gv_Files.ClearSelection();
                             gv_Files.Rows[intSelectedIndex + 1].Selected = true;
                             Common.CurrentIndex = intSelectedIndex + 1;
+                            m_objPresenter.SetPasswordCells();
                         }
                     }
                 }

@@ -12,8 +12,11 @@ namespace PDF_Merge.Tests
         private void ClickRow(int p_row) => Gui.Run(() =>
         {
             View.gv_Files.CurrentCell = View.gv_Files.Rows[p_row].Cells[0];
-            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(View.gv_Files, new object[] { new DataGridViewCellEventArgs(0, p_row) });
+            Raise(View.gv_Files, "OnCellClick", new DataGridViewCellEventArgs(0, p_row));
         });
+
+        /// <summary>Calls the control's protected method p_name, as the control does for a key or a click.</summary>
+        private static void Raise(Control p_control, string p_name, object p_argument) => p_control.GetType().GetMethod(p_name, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { p_argument.GetType() }, null).Invoke(p_control, new[] { p_argument });
 
         private string[] Names => Gui.Run(() => View.gv_Files.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToArray());
 
@@ -62,15 +65,28 @@ namespace PDF_Merge.Tests
                 Assert.Equal(new[] { "x.pdf", "y.pdf", "a.pdf", "b.pdf" }, Names);
                 Assert.Equal(new[] { true, false, true, false }, View.gv_Files.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].ReadOnly));
             });
+
+            // The same folder again: the duplicate alert alone, and the list stays in sight.
+            Click("btn_addFolders");
+            Gui.ChooseFolder(Path.Combine(Dir, "in"));
+            Assert.Contains("already added", Gui.Answer("OK"));
+            Gui.Run(() =>
+            {
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Modal);
+                Assert.True(View.gv_Files.Visible);
+                Assert.Equal(4, View.gv_Files.Rows.Count);
+            });
         }
 
         [Fact]
-        public void FolderMenuOnAFolderWithoutPdfGivesTheEmptyFolderAlert()
+        public void FolderMenuOnAFolderWithoutPdfGivesTheEmptyFolderAlertAndKeepsTheList()
         {
+            AddFiles(MakePdf("a.pdf"));
             Directory.CreateDirectory(Path.Combine(Dir, "empty"));
             Menu("Addfolder_toolStripMenuItem");
             Gui.ChooseFolder(Path.Combine(Dir, "empty"));
             Assert.Equal(Common.EmptyFolder, Gui.Answer("OK"));
+            Assert.True(Gui.Run(() => View.gv_Files.Visible));
         }
 
         [Fact]
@@ -104,7 +120,7 @@ namespace PDF_Merge.Tests
         [Fact]
         public void MoveUpAndDownReorderTheListAndStopAtItsEnds()
         {
-            AddFiles(MakePdf("a.pdf"), MakePdf("b.pdf"), MakePdf("c.pdf"));
+            AddFiles(MakePdf("a.pdf"), MakePdf("b.pdf"), MakePdf("c.pdf", 1, "secret"));
             string[] order = Names;
             ClickRow(0);
             Click("sysButton_moveup");
@@ -116,6 +132,8 @@ namespace PDF_Merge.Tests
             Click("sysButton_movedown");
             Gui.WaitUntil(() => View.gv_Files.Rows[1].Cells[1].Value.ToString() == order[1]);
             Assert.Equal(order, Names);
+            // Only the protected file's password cell can still be edited.
+            Gui.Run(() => Assert.All(View.gv_Files.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(r.Cells[1].Value.ToString() != "c.pdf", r.Cells[2].ReadOnly)));
             ClickRow(2);
             Click("sysButton_movedown");
             Assert.Contains("last item", Gui.Answer("OK"));
