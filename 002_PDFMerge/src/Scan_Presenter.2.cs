@@ -390,6 +390,11 @@ namespace PDF_Merge
                 if (gv_Files.CurrentCell.ColumnIndex == 2)
                 {
                     TextBox PassBox = e.Control as TextBox;
+                    // An editor opens on the masked text; it starts from the real password that
+                    // the formatting handler keeps in the row Tag.
+                    object password = gv_Files.CurrentRow.Tag;
+                    if (password != null && PassBox.Text == new string('*', password.ToString().Length))
+                        PassBox.Text = password.ToString();
                     // The placeholder is cleared on entering edit mode, so the user types into an
                     // empty box instead of appending to "Enter Password".
                     if (PassBox.Text == "Enter Password" || PassBox.Text == string.Empty)

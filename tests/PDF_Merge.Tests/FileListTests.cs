@@ -140,18 +140,25 @@ namespace PDF_Merge.Tests
         }
 
         [Fact]
-        public void APasswordTypedIntoAProtectedRowShowsMasked()
+        public void APasswordTypedIntoAProtectedRowShowsMaskedAndIsKeptAsTyped()
         {
             AddFiles(MakePdf("c.pdf", 1, "secret"));
             Gui.Run(() =>
             {
-                View.gv_Files.CurrentCell = View.gv_Files.Rows[0].Cells[2];
-                View.gv_Files.BeginEdit(true);
-                Assert.True(((TextBox)View.gv_Files.EditingControl).UseSystemPasswordChar);
-                View.gv_Files.EditingControl.Text = "abc1";
-                View.gv_Files.EndEdit();
-                Assert.Equal("abc1", View.gv_Files.Rows[0].Cells[2].Value);
-                Assert.Equal("****", View.gv_Files.Rows[0].Cells[2].FormattedValue);
+                DataGridView grid = View.gv_Files;
+                grid.Focus();
+                grid.CurrentCell = grid.Rows[0].Cells[2];
+                grid.BeginEdit(true);
+                Assert.True(((TextBox)grid.EditingControl).UseSystemPasswordChar);
+                grid.EditingControl.Text = "abc1";
+                Raise(grid.EditingControl, "ProcessDialogKey", Keys.Enter);
+                Assert.Equal("****", grid.Rows[0].Cells[2].FormattedValue);
+                // A click on the cell opens its editor again; leaving the grid commits what it holds.
+                System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(2, 0, false);
+                Raise(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0));
+                View.btn_merge.Focus();
+                // Preview and Generate take the password from this cell.
+                Assert.Equal("abc1", grid.Rows[0].Cells[2].Value);
             });
         }
 
@@ -211,6 +218,7 @@ namespace PDF_Merge.Tests
             Click("btn_merge");
             Gui.Answer("Yes");
             Assert.Contains("enter password or add more files", Gui.Answer("OK"));
+            Gui.WaitUntil(() => !Common.SucessfullyScanned);
             Assert.Equal("tabPage_AddPDF", SelectedTab);
             Gui.Run(() =>
             {
