@@ -77,7 +77,7 @@ namespace PDF_Merge
             string strFunctionName = "Scan_Presenter_backgroundWorker_DoWork";
             try
             {
-                scanning.Hide();
+                this.BeginInvoke(new Action(() => HideScanningWindow()));
                 // BeginInvoke queues the grid-actions setup on the UI thread and returns at once,
                 // so it is not ordered with the folder scan on the next line.
                 this.BeginInvoke(new Action(() => GetGridViewActionsEvent()));
@@ -89,7 +89,7 @@ namespace PDF_Merge
             {
                 m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: " + strFunctionName + ex);
                 // Re-enables merge so the user can try again after a failed scan.
-                this.btn_merge.Enabled = true;
+                this.BeginInvoke(new Action(() => this.btn_merge.Enabled = true));
             }
         }
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -412,10 +412,12 @@ namespace PDF_Merge
                         e.Control.Update();
                     }
                 }
-                // This runs for every column, not only the password column. An editor that opens
-                // empty puts the placeholder back into the current cell.
+                // The grid shares one editor between its text columns, so the others type unmasked.
+                else if (e.Control is TextBox)
+                    ((TextBox)e.Control).UseSystemPasswordChar = false;
+                // A password editor that opens empty puts the placeholder back into its cell.
                 TextBox PassVal = e.Control as TextBox;
-                if (PassVal.Text==string.Empty)
+                if (gv_Files.CurrentCell.ColumnIndex == 2 && PassVal.Text==string.Empty)
                 {
                     gv_Files.CurrentCell.Value = "Enter Password";
                     gv_Files.Refresh();
@@ -587,6 +589,8 @@ namespace PDF_Merge
                     Brush brush = new SolidBrush(drawBrush1);
                     g.DrawString(drawString, f, Brushes.Black, rect.X, rect.Top);
                     g.FillRectangle(brush, rect.X + 110, rect.Y + 5, rect.Width - 10, rect.Height - 10);
+                    f.Dispose();
+                    brush.Dispose();
                 }
             }
             catch (Exception ex)

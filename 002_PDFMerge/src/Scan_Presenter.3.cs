@@ -110,15 +110,17 @@ namespace PDF_Merge
         {
             try
             {
-                frmPreview Obj = new frmPreview();
-                Obj.Text = Common.AppName + " " + Common.APPVERSION;
-                Obj.row = gv_Files.Rows[0];
-                // Common settings are validated and copied before the dialog opens; on failure no
-                // preview is shown. Row 0 is read first, so an empty grid throws here and is only
-                // logged.
-                if (!setCommonSettings(true))
-                    return;
-                Obj.ShowDialog();
+                using (frmPreview Obj = new frmPreview())
+                {
+                    Obj.Text = Common.AppName + " " + Common.APPVERSION;
+                    Obj.row = gv_Files.Rows[0];
+                    // Common settings are validated and copied before the dialog opens; on failure
+                    // no preview is shown. Row 0 is read first, so an empty grid throws here and is
+                    // only logged.
+                    if (!setCommonSettings(true))
+                        return;
+                    Obj.ShowDialog();
+                }
             }
             catch (Exception ex)
             {

@@ -205,7 +205,7 @@ namespace PDF_Merge
             }
             catch (Exception ex)
             {
-
+                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : sysButtongenerate_Click()" + ex);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -225,7 +225,11 @@ namespace PDF_Merge
                 {
                 }
                 
-                pdfViewer1.Dock = DockStyle.Fill;            
+                pdfViewer1.Dock = DockStyle.Fill;
+                // The viewer is shown in a window of its own, which is released when closed.
+                Form previewForm = new Form { Text = Common.AppName + " " + Common.APPVERSION, ClientSize = new System.Drawing.Size(900, 680) };
+                previewForm.Controls.Add(pdfViewer1);
+                previewForm.Show(this);
             }
             catch (Exception ex)
             {
@@ -264,6 +268,7 @@ namespace PDF_Merge
                             // still runs with whatever counts were reached.
                             if (Common.ScanningStop)
                                 return;
+                            pdfDocument = null;
                             pdfDocument = new Document(row.Cells[0].Value.ToString());
                         }
                         catch (Exception)
@@ -483,26 +488,28 @@ namespace PDF_Merge
             string strfunctionName = "LoadNewFolderPath";
             try
             {
-                FolderBrowserDialog objFolderBrowserDialog = new FolderBrowserDialog();
-                DialogResult result = objFolderBrowserDialog.ShowDialog();
+                using (FolderBrowserDialog objFolderBrowserDialog = new FolderBrowserDialog())
+                {
+                    DialogResult result = objFolderBrowserDialog.ShowDialog();
 
-                // A cancelled dialog leaves the list and buttons unchanged. On OK the folder is
-                // loaded by m_oWorker, and the list buttons are enabled without waiting for it.
-                if (result == DialogResult.OK)
-                {
-                    m_folderPath = objFolderBrowserDialog.SelectedPath;
-                    Common.IsEmpty = false;
-                    Common.IsEmpty = false;
-                    m_oWorker.RunWorkerAsync();
-                    Application.DoEvents();
-                    btn_Remove.Enabled = true;
-                    btn_removeall.Enabled = true;
-                    sysButton_moveup.Enabled = true;
-                    sysButton_movedown.Enabled = true;
-                }
-                else
-                {
-                    return;
+                    // A cancelled dialog leaves the list and buttons unchanged. On OK the folder is
+                    // loaded by m_oWorker, and the list buttons are enabled without waiting for it.
+                    if (result == DialogResult.OK)
+                    {
+                        m_folderPath = objFolderBrowserDialog.SelectedPath;
+                        Common.IsEmpty = false;
+                        Common.IsEmpty = false;
+                        m_oWorker.RunWorkerAsync();
+                        Application.DoEvents();
+                        btn_Remove.Enabled = true;
+                        btn_removeall.Enabled = true;
+                        sysButton_moveup.Enabled = true;
+                        sysButton_movedown.Enabled = true;
+                    }
+                    else
+                    {
+                        return;
+                    }
                 }
 
             }
