@@ -11,7 +11,6 @@ namespace PDF_Merge
 {
     public partial class Scan_Presenter : UserControl
     {
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void unlockPDF()
         {
             PDF_Merge.Common.merge = true;
@@ -71,7 +70,6 @@ namespace PDF_Merge
                 m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: unlockPDF()" + ex);
             }
         }
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void backgroundWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             string strFunctionName = "Scan_Presenter_backgroundWorker_DoWork";
@@ -92,11 +90,9 @@ namespace PDF_Merge
                 this.BeginInvoke(new Action(() => this.btn_merge.Enabled = true));
             }
         }
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void backgroundWorker_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
         }
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             // The duplicate flag is cleared as soon as it is read, so the next scan starts without
@@ -124,7 +120,6 @@ namespace PDF_Merge
                 Common.ScanningStop = false;
             }
         }
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void gv_Files_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             string strFunctionName = "gv_Files_CellContentClick";
@@ -138,7 +133,6 @@ namespace PDF_Merge
                 m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: " + strFunctionName + ex);
             }
         }
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void addfiles_toolStripMenuItem_Click(object sender, EventArgs e)
         {
             string strFunctionName = "addfiles_toolStripMenuItem_Click";
@@ -155,7 +149,6 @@ namespace PDF_Merge
                 m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: " + strFunctionName + ex);
             }
         }
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Addfolder_toolStripMenuItem_Click(object sender, EventArgs e)
         {
             string strFunctionName = "Addfolder_toolStripMenuItem_Click";
@@ -168,7 +161,6 @@ namespace PDF_Merge
                 m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: " + strFunctionName + ex);
             }
         }
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void exit_toolStripMenuItem_Click(object sender, EventArgs e)
         {
             string strFunctionName = "exit_toolStripMenuItem_Click";
@@ -181,7 +173,6 @@ namespace PDF_Merge
                 m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: " + strFunctionName + ex);
             }
         }
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void aboutus_Click(object sender, EventArgs e)
         {
             string strFunctionName = "aboutus_Click";
@@ -196,7 +187,6 @@ namespace PDF_Merge
             }
             
         }
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void buy_Click(object sender, EventArgs e)
         {
             string strFunctionName = "buy_Click";
@@ -211,7 +201,6 @@ namespace PDF_Merge
                 m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: " + strFunctionName + ex);
             }
         }
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void website_Click(object sender, EventArgs e)
         {
             string strFunctionName = "website_Click";
@@ -224,7 +213,6 @@ namespace PDF_Merge
                 m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: " + strFunctionName + ex);
             }
         }
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void support_Click(object sender, EventArgs e)
         {
             string strFunctionName = "support_Click";
@@ -238,7 +226,6 @@ namespace PDF_Merge
                 m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: " + strFunctionName + ex);
             }
         }
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btn_removeall_Click(object sender, EventArgs e)
         {
             string strFunctionName = "btn_removeall_Click";
@@ -274,7 +261,6 @@ namespace PDF_Merge
                 m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: " + strFunctionName + ex);
             }
         }
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btn_next_Click(object sender, EventArgs e)
         {
             try
@@ -297,7 +283,6 @@ namespace PDF_Merge
                 m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: tabPage_splitpdf_Click" + ex);
             }
         }
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Scan_Presenter_Load(object sender, EventArgs e)
         {
             try
@@ -345,7 +330,6 @@ namespace PDF_Merge
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void gv_Files_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             try
@@ -381,7 +365,6 @@ namespace PDF_Merge
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void gv_Files_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             try
@@ -429,7 +412,6 @@ namespace PDF_Merge
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btn_changepath_Click(object sender, EventArgs e)
         {
             string strFunctionName = "btn_split_destination_Click";
@@ -442,7 +424,6 @@ namespace PDF_Merge
                 m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: " + strFunctionName + ex);
             }
         }
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tabControl_split_merge_Selecting(object sender, TabControlCancelEventArgs e)
         {
             try
@@ -493,7 +474,6 @@ namespace PDF_Merge
                 m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: tabPage_splitpdf_Click" + ex);
             }
         }
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void chk_sourcepassword_CheckedChanged(object sender, EventArgs e)
         {
             try
@@ -510,7 +490,6 @@ namespace PDF_Merge
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void sysButton_moveup_Click(object sender, EventArgs e)
         {
             try
@@ -567,7 +546,6 @@ namespace PDF_Merge
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cmb_dateplacement_DrawItem(object sender, DrawItemEventArgs e)
         {
             try
@@ -597,7 +575,6 @@ namespace PDF_Merge
             { }
         }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void rdo_fileseries_CheckedChanged(object sender, EventArgs e)
         {
             try
@@ -623,7 +600,6 @@ namespace PDF_Merge
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void rdo_batenumbers_CheckedChanged(object sender, EventArgs e)
         {
             try
@@ -653,18 +629,15 @@ namespace PDF_Merge
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void sysButton5_Click(object sender, EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void label25_Click(object sender, EventArgs e)
         {
 
         }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cmb_numberofdigit_TextChanged(object sender, EventArgs e)
         {
             try
@@ -676,7 +649,6 @@ namespace PDF_Merge
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cmb_seriesdigit_TextChanged(object sender, EventArgs e)
         {
             try
@@ -688,7 +660,6 @@ namespace PDF_Merge
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void sysButton_movedown_Click(object sender, EventArgs e)
         {
             try
@@ -740,7 +711,6 @@ namespace PDF_Merge
 
         }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cmb_colorchooser_DropDown(object sender, EventArgs e)
         {
             try

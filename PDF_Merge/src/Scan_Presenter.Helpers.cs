@@ -1,36 +1,30 @@
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 namespace PDF_Merge {
     public partial class Scan_Presenter : UserControl {
         /// <summary>
         /// function to show cancel window
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ShowC() => scanning.ShowDialog();
 
         /// <summary>
         /// function to hide cancel window
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void HideC() => scanning.Hide();
 
         /// <summary>
         /// Hiding a form shown with ShowDialog ends its modal loop and returns control to the
         /// caller that showed it.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void HideCanc() => scanning.Hide();
 
         /// <summary>
         /// function to hide cancel window
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void DoHideCancelWindow() => scanning.Hide();
 
         /// <summary>
         /// function to be used to set grid data source
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetGV() {
             // Binding regenerates the grid columns from the table, so set column widths after this
             // call, not before.
@@ -40,7 +34,6 @@ namespace PDF_Merge {
         /// <summary>
         /// function to be used to Set columns width
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetGridWidth() {
             // Column widths apply to the columns that exist now and must follow the data source
             // binding.
@@ -51,22 +44,17 @@ namespace PDF_Merge {
         /// ShowDialog blocks the calling thread until the scanning window is hidden or closed, so
         /// code after this call runs only once one of the hide methods has run.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InvokeScanningWindow() => scanning.ShowDialog();
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void HideCnacAct() => scanning.Hide();
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void HideScanningWindow() => scanning.Hide();
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void HideCancelWindow() => scanning.Hide();
 
         /// <summary>
         /// Commits a password being typed before the folder scan rebinds the grid.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void GetGridViewActionsEvent() => gv_Files.EndEdit();
 
         /// <summary>
@@ -77,7 +65,6 @@ namespace PDF_Merge {
             ? new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + p_address + "\"") { UseShellExecute = false }
             : new System.Diagnostics.ProcessStartInfo(p_address));
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void RefreshGrid() {
             // Update paints only regions already invalidated, while Refresh invalidates the whole
             // grid and its children and then repaints them at once.

@@ -3,14 +3,12 @@ using SysStartUpHelper;
 using System;
 using System.IO;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace PDF_Merge
 {
     public partial class Scan_Presenter : UserControl
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void chkImageScale_CheckedChanged(object sender, EventArgs e)
         {
             try
@@ -54,7 +52,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void sysButtonbrowse_Click(object sender, EventArgs e)
         {
             try
@@ -86,7 +83,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void track_Opacity_Scroll(object sender, EventArgs e)
         {
             try
@@ -105,7 +101,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void sysbtnPreview_Click(object sender, EventArgs e)
         {
             try
@@ -128,14 +123,12 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbfilter_KeyDown(object sender, KeyEventArgs e)
         {
             // disable delete key
             if (e.KeyCode == Keys.Delete) e.Handled = true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbfilter_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Marks every keystroke as handled, so the combo text can only change by picking an
@@ -143,7 +136,6 @@ namespace PDF_Merge
             e.Handled = true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbfilter_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
@@ -186,7 +178,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             if (cmbfilter.Text.Equals("Page Ranges"))
@@ -195,7 +186,6 @@ namespace PDF_Merge
                 SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, lblpagenumber.Text.ToString(), Choice.Ok, IconType.Error);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void numericRotationDigree_KeyPress(object sender, KeyPressEventArgs e)
         {
             try
@@ -212,7 +202,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void numericRotationDigree_Leave(object sender, EventArgs e)
         {
             try
@@ -230,7 +219,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void txtfiltervalue_KeyPress(object sender, KeyPressEventArgs e)
         {
             try
@@ -261,7 +249,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void gv_Files_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             // Runs for every committed cell edit; only rows whose column 0 value is in
@@ -285,7 +272,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void gv_Files_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
             try
@@ -311,7 +297,6 @@ namespace PDF_Merge
             Common.IsRemovebtnClicked = false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void gv_Files_RowLeave(object sender, DataGridViewCellEventArgs e)
         {
             // The last row is excluded, so the prompt is never written into the grid's final row.
@@ -334,7 +319,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CBMaintainFolderHierarchy_CheckedChanged(object sender, EventArgs e)
         {
             try
@@ -354,7 +338,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void reActivateLicenseToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
@@ -377,7 +360,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void gv_Files_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
         }
@@ -385,7 +367,6 @@ namespace PDF_Merge
         /// <summary> 
         /// Clean up any resources being used.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             // Releases the designer-created components only on an explicit Dispose; base.Dispose

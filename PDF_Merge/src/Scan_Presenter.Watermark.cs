@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using log4net;
 using System.Drawing;
 using System.Windows.Forms;
@@ -15,7 +14,6 @@ namespace PDF_Merge
     partial class Scan_Presenter
     {
         #region text stamp
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmb_colorchooser_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
@@ -40,7 +38,6 @@ namespace PDF_Merge
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmb_colorchooser_DropDownClosed(object sender, EventArgs e)
         {
 
@@ -54,7 +51,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmb_cmbfontsize_SelectedIndexChanged(object sender, EventArgs e)
         {
 
@@ -79,7 +75,6 @@ namespace PDF_Merge
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmb_fontfamily_DropDown(object sender, EventArgs e)
         {
             try
@@ -92,7 +87,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmb_fontfamily_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
@@ -113,7 +107,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmb_fontfamily_DropDownClosed(object sender, EventArgs e)
         {
             try
@@ -126,7 +119,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void sysButton_back_Click(object sender, EventArgs e)
         {
             try
@@ -146,7 +138,6 @@ namespace PDF_Merge
 
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void rdo_print_CheckedChanged(object sender, EventArgs e)
         {
             try
@@ -174,7 +165,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string getCurrentDate(string p_format)
         {
             string str_date = null;
@@ -192,7 +182,6 @@ namespace PDF_Merge
             }
             return str_date;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void sysButtongenerate_Click(object sender, EventArgs e)
         {
             try
@@ -208,7 +197,6 @@ namespace PDF_Merge
                 m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : sysButtongenerate_Click()" + ex);
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool setCommonSettings(bool p_isPreview=false)
         {
             bool isCommonSettingSaved = false;
@@ -304,7 +292,6 @@ namespace PDF_Merge
         }
 
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void sysButtonback_Click(object sender, EventArgs e)
         {
             try
@@ -319,7 +306,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void sysButtonpreviewback_Click(object sender, EventArgs e)
         {
             try
@@ -334,7 +320,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void txt_toprightXposition_KeyPress(object sender, KeyPressEventArgs e)
         {
             try
@@ -356,7 +341,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void txt_topHposition_KeyPress(object sender, KeyPressEventArgs e)
         {
             try
@@ -379,7 +363,6 @@ namespace PDF_Merge
            
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void txt_bottomrightXposition_KeyPress(object sender, KeyPressEventArgs e)
         {
             try
@@ -401,7 +384,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void txt_bottomHposition_KeyPress(object sender, KeyPressEventArgs e)
         {
             try
@@ -423,7 +405,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void rdo_landscape_CheckedChanged(object sender, EventArgs e)
         {
             try
@@ -435,38 +416,31 @@ namespace PDF_Merge
 
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmb_fontfamily_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmb_cmbfontsize_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmb_stampdate_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmb_confidentailplacement_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmb_stampdateplacement_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void chk_pagesize_KeyPress(object sender, KeyPressEventArgs e)
         {
                 e.Handled = true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void gv_Files_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (gv_Files.CurrentCell != null)
@@ -474,50 +448,42 @@ namespace PDF_Merge
                 Common.CurrentIndex = gv_Files.CurrentCell.RowIndex;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmb_fontfamily_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
                 e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmb_cmbfontsize_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
                 e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmb_stampdate_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
                 e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmb_confidentailplacement_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
                 e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmb_stampdateplacement_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
                 e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void chk_pagesize_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
                 e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmb_colorchooser_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
                 e.Handled = true;
         }
         #region Watermark methods
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void rdodateandtime_CheckedChanged(object sender, EventArgs e)
         {
             try
@@ -548,7 +514,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbdatetime_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
@@ -567,29 +532,24 @@ namespace PDF_Merge
                 m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : cmbdatetime_SelectedIndexChanged()" + ex);
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbdatetime_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
                 e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbdatetime_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbfontstyle_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
                 e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbfontstyle_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbfontstyle_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
@@ -609,7 +569,6 @@ namespace PDF_Merge
                 m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : cmbfontstyle_SelectedIndexChanged()" + ex);
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void chkmosaic_CheckedChanged(object sender, EventArgs e)
         {
             try
@@ -649,7 +608,6 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbverticaldis_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
@@ -668,30 +626,25 @@ namespace PDF_Merge
                 m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : cmbverticaldis_SelectedIndexChanged()" + ex);
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbverticaldis_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
                 e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbverticaldis_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbhorizontaldis_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
                 e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbhorizontaldis_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbhorizontaldis_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
@@ -711,18 +664,15 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbRotation_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
                 e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbRotation_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbRotation_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
@@ -752,18 +702,15 @@ namespace PDF_Merge
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbPluseMinus_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
                 e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbPluseMinus_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbPluseMinus_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
@@ -780,18 +727,15 @@ namespace PDF_Merge
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbLayer_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
                 e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbLayer_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbLayer_SelectedIndexChanged(object sender, EventArgs e)
         {
             try

@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 namespace PDF_Merge {
     /// <summary>
     /// class with base functionality available for Views
@@ -8,7 +6,6 @@ namespace PDF_Merge {
         /// <summary>
         /// constructor
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public View() {
         }
     }
