@@ -181,9 +181,9 @@ namespace PDF_Merge
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             if (cmbfilter.Text.Equals("Page Ranges"))
-                SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, lblpagerange.Text.ToString(), Choice.Ok, IconType.Error);
+                SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, lblpagerange.Text, Choice.Ok, IconType.Error);
             else if (cmbfilter.Text.Equals("Page Numbers"))
-                SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, lblpagenumber.Text.ToString(), Choice.Ok, IconType.Error);
+                SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, lblpagenumber.Text, Choice.Ok, IconType.Error);
         }
 
         private void numericRotationDigree_KeyPress(object sender, KeyPressEventArgs e)

@@ -252,7 +252,7 @@ namespace PDF_Merge
                 Common.IsFoldersBrowsing = true;
                 // DoWork runs on a worker thread, so the spinner is added through BeginInvoke on
                 // the UI thread.
-                this.BeginInvoke((System.Delegate)new System.Action(() => groupBox_merge_split_option.Controls.Add(scanning)));
+                this.BeginInvoke(new Action(() => groupBox_merge_split_option.Controls.Add(scanning)));
 
                 Document pdfDocument = null;
                 IsPasswordEmpty = false;
@@ -297,12 +297,12 @@ namespace PDF_Merge
            // This is set before the dialogs. Each branch that returns to the file list clears it
            // again.
            Common.SucessfullyScanned = true;
-            this.BeginInvoke((System.Delegate)new System.Action(() => groupBox_merge_split_option.Controls.Remove(scanning)));
+            this.BeginInvoke(new Action(() => groupBox_merge_split_option.Controls.Remove(scanning)));
             if (IsPasswordEmpty)
             {
-                this.BeginInvoke((System.Delegate)new System.Action(() => scanning.Visible = false));
+                this.BeginInvoke(new Action(() => scanning.Visible = false));
                 DialogResult dialogResult = DialogResult.None;
-                dialogResult = SysFramework.Tools.SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, "You did not enter the password for the protected PDF file(s). Please enter the password or skip the files to proceed", (SysFramework.Tools.Choice)5, (SysFramework.Tools.IconType)3);
+                dialogResult = SysFramework.Tools.SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, "You did not enter the password for the protected PDF file(s). Please enter the password or skip the files to proceed", Choice.YesNo, IconType.Question);
                
                 // No keeps the user on the file list to type passwords, and resets the counters
                 // for a fresh scan.
@@ -349,7 +349,7 @@ namespace PDF_Merge
                         }
                         else
                         {
-                            SysFramework.Tools.SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, "Please enter password or add more files to proceed further.", (SysFramework.Tools.Choice)4, (SysFramework.Tools.IconType)1);
+                            SysFramework.Tools.SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, "Please enter password or add more files to proceed further.", Choice.OKOnly, IconType.Information);
                             Checkgrid = 0;
                             IsPasswordEmpty = false;
                             Common.SucessfullyScanned = false;
@@ -358,7 +358,7 @@ namespace PDF_Merge
                     }
                     else
                     {
-                        SysFramework.Tools.SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, "Please enter password or add more files to proceed further.", (SysFramework.Tools.Choice)4, (SysFramework.Tools.IconType)1);
+                        SysFramework.Tools.SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, "Please enter password or add more files to proceed further.", Choice.OKOnly, IconType.Information);
                         Checkgrid = 0;
                         IsPasswordEmpty = false;
                         Common.SucessfullyScanned = false;
@@ -368,7 +368,7 @@ namespace PDF_Merge
             }
             else
             {
-                this.BeginInvoke((System.Delegate)new System.Action(() => scanning.Visible = false));
+                this.BeginInvoke(new Action(() => scanning.Visible = false));
                 f_progressflag = true;
                 Common.isAddNext = true;
                 tabControl_split_merge.SelectedIndex = 1;
@@ -682,17 +682,17 @@ namespace PDF_Merge
                     // starts.
                     if (m_objDataTable.Rows.Count == 0)
                     {
-                        SysFramework.Tools.SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, "Please select atleast 1 pdf file to proceed.", (SysFramework.Tools.Choice)4, (SysFramework.Tools.IconType)2);
+                        SysFramework.Tools.SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, "Please select atleast 1 pdf file to proceed.", Choice.OKOnly, IconType.Warning);
                         return;
                     }
                     if (string.IsNullOrEmpty(txt_savingpath.Text))
                     {
-                        SysFramework.Tools.SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, "Please provide destinatin saving path to proceed.", (SysFramework.Tools.Choice)4, (SysFramework.Tools.IconType)2);
+                        SysFramework.Tools.SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, "Please provide destinatin saving path to proceed.", Choice.OKOnly, IconType.Warning);
                         return;
                     }
                     if (!Directory.Exists(txt_savingpath.Text))
                     {
-                        SysFramework.Tools.SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, "Please provide destination saving path to proceed.", (SysFramework.Tools.Choice)4, (SysFramework.Tools.IconType)2);
+                        SysFramework.Tools.SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, "Please provide destination saving path to proceed.", Choice.OKOnly, IconType.Warning);
                         return;
                     }
                 }
