@@ -34,7 +34,6 @@ namespace PDF_Merge
                             Common.isExtract = true;
                             this.tabControl_split_merge.SelectedIndex = 2;
                             Common.isExtract = false;
-                            DataTable dtMP = new DataTable();
                             this.tab_status.Controls.Add(_mainForm.MergeProcessPresenterObj);
                             _mainForm.MergeProcessPresenterObj.Visible = true;
                             // Output goes to a fixed subfolder under the chosen saving path. With
@@ -51,7 +50,6 @@ namespace PDF_Merge
                         Common.isExtract = true;
                         this.tabControl_split_merge.SelectedIndex = 2;
                         Common.isExtract = false;
-                        DataTable dtMP = new DataTable();
                         this.tab_status.Controls.Add(_mainForm.MergeProcessPresenterObj);
                         _mainForm.MergeProcessPresenterObj.Visible = true;
                         _mainForm.MergeProcessPresenterObj.SetDataTableToGrid(m_objDataTable, System.IO.Path.Combine(txt_savingpath.Text, "PrinoVex PDF Watermark"),m_folderPath);
@@ -510,7 +508,6 @@ namespace PDF_Merge
                 {
                     if (gv_Files.SelectedRows.Count > 0)
                     {
-                        int intRowCount = gv_Files.Rows.Count;
                         int intSelectedIndex = gv_Files.SelectedCells[0].OwningRow.Index;
                         if (intSelectedIndex == 0)
                         {
@@ -563,8 +560,7 @@ namespace PDF_Merge
 
                     // Each item is drawn as its name in black at the left, with a swatch of the
                     // colour of that name 110 pixels to the right.
-                    Color drawBrush1 = Color.FromName(drawString);
-                    Brush brush = new SolidBrush(drawBrush1);
+                    Brush brush = new SolidBrush(Color.FromName(drawString));
                     g.DrawString(drawString, f, Brushes.Black, rect.X, rect.Top);
                     g.FillRectangle(brush, rect.X + 110, rect.Y + 5, rect.Width - 10, rect.Height - 10);
                     f.Dispose();
@@ -680,7 +676,6 @@ namespace PDF_Merge
                 {
                     if (gv_Files.SelectedRows.Count > 0)
                     {
-                        int intRowCount = gv_Files.Rows.Count;
                         int intSelectedIndex = gv_Files.SelectedCells[0].OwningRow.Index;
                         if (intSelectedIndex == gv_Files.RowCount - 1)
                         {

@@ -177,9 +177,6 @@ namespace PDF_Merge
             {
                 m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : getCurrentDate()" + ex);
             }
-            finally
-            {
-            }
             return str_date;
         }
         private void sysButtongenerate_Click(object sender, EventArgs e)

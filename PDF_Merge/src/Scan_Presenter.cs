@@ -301,8 +301,7 @@ namespace PDF_Merge
             if (IsPasswordEmpty)
             {
                 this.BeginInvoke(new Action(() => scanning.Visible = false));
-                DialogResult dialogResult = DialogResult.None;
-                dialogResult = SysFramework.Tools.SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, "You did not enter the password for the protected PDF file(s). Please enter the password or skip the files to proceed", Choice.YesNo, IconType.Question);
+                DialogResult dialogResult = SysFramework.Tools.SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, "You did not enter the password for the protected PDF file(s). Please enter the password or skip the files to proceed", Choice.YesNo, IconType.Question);
                
                 // No keeps the user on the file list to type passwords, and resets the counters
                 // for a fresh scan.
@@ -416,10 +415,6 @@ namespace PDF_Merge
 
                 iTextSharp.text.Document pdfDoc = null;
                 mergeprocess.WatermarkApplyerAspose(filepath, outputfile, 0, password, ref pdfDoc, null, true);
-                // The iTextSharp document and the process object are dropped once the preview file
-                // is written.
-                pdfDoc = null;
-                mergeprocess = null;
             }
             catch (Exception ex)
             {
@@ -438,7 +433,6 @@ namespace PDF_Merge
             string strfunctionName = "DOChange";
             try
             {
-                m_objDataTable = null;
                 m_objDataTable = p_objDataTable;
 
                 if (this.gv_Files.InvokeRequired)
@@ -497,7 +491,6 @@ namespace PDF_Merge
                     if (result == DialogResult.OK)
                     {
                         m_folderPath = objFolderBrowserDialog.SelectedPath;
-                        Common.IsEmpty = false;
                         Common.IsEmpty = false;
                         m_oWorker.RunWorkerAsync();
                         Application.DoEvents();
@@ -646,10 +639,7 @@ namespace PDF_Merge
                 DialogResult result = objFolderBrowserDialog.ShowDialog();
                 if (result == DialogResult.OK)
                 {
-                    // Setting the property already updates the text box, so the next line writes
-                    // the same value again.
                     userSelectedFilePathSource = objFolderBrowserDialog.SelectedPath;
-                    txt_savingpath.Text = objFolderBrowserDialog.SelectedPath;
                     if (userSelectedFilePathSource != null)
                     {
                         btn_merge.Enabled = true;
