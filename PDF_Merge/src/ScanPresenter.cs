@@ -33,7 +33,7 @@ namespace PDF_Merge
             m_objDataTable.Columns.Add("File Path", typeof(string));
             m_objDataTable.Columns.Add("File Name", typeof(string));
             m_objDataTable.Columns.Add("Password", typeof(string));
-            m_objView.getDatatable(m_objDataTable);
+            m_objView.setDatatable(m_objDataTable);
             m_objView.gv_Files.DataSource = m_objDataTable;
         }
 

@@ -58,7 +58,7 @@ namespace PDF_Merge
             this.sysbtnPreview = new SysFramework.Tools.SysButton.SysButton();
             this.sysButtongenerate = new SysFramework.Tools.SysButton.SysButton();
             this.sysButton_back = new SysFramework.Tools.SysButton.SysButton();
-            this.panel_bate = new Panel();
+            this.panel_details = new Panel();
             this.groupBox1 = new GroupBox();
             this.lblpagenumber = new Label();
             this.lblvalues = new Label();
@@ -93,8 +93,8 @@ namespace PDF_Merge
             this.track_Opacity = new TrackBar();
             this.label19 = new Label();
             this.label29 = new Label();
-            this.rdo_fileseries = new RadioButton();
-            this.rdo_batenumbers = new RadioButton();
+            this.rdo_imagewatermark = new RadioButton();
+            this.rdo_textwatermark = new RadioButton();
             this.grpimagewatermark = new GroupBox();
             this.chkImageScale = new CheckBox();
             this.label11 = new Label();
@@ -136,7 +136,7 @@ namespace PDF_Merge
             this.tabpagedetails.SuspendLayout();
             this.tableLayoutPanel_step2.SuspendLayout();
             this.sysPanel3.SuspendLayout();
-            this.panel_bate.SuspendLayout();
+            this.panel_details.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.groupBox3.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericHorizontalDis)).BeginInit();
@@ -710,7 +710,7 @@ namespace PDF_Merge
             this.chk_encryption.TabIndex = 6;
             this.chk_encryption.Text = "Remove Encryption From PDF File(s)";
             this.chk_encryption.UseVisualStyleBackColor = true;
-            this.chk_encryption.CheckedChanged += new System.EventHandler(this.chk_sourcepassword_CheckedChanged);
+            this.chk_encryption.CheckedChanged += new System.EventHandler(this.chk_encryption_CheckedChanged);
             // 
             // btn_changepath
             // 
@@ -743,7 +743,7 @@ namespace PDF_Merge
             this.tableLayoutPanel_step2.ColumnCount = 1;
             this.tableLayoutPanel_step2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel_step2.Controls.Add(this.sysPanel3, 0, 1);
-            this.tableLayoutPanel_step2.Controls.Add(this.panel_bate, 0, 0);
+            this.tableLayoutPanel_step2.Controls.Add(this.panel_details, 0, 0);
             this.tableLayoutPanel_step2.Dock = DockStyle.Fill;
             this.tableLayoutPanel_step2.Location = new Point(0, 0);
             this.tableLayoutPanel_step2.Margin = new Padding(0);
@@ -815,16 +815,16 @@ namespace PDF_Merge
             this.sysButton_back.UseVisualStyleBackColor = false;
             this.sysButton_back.Click += new System.EventHandler(this.sysButton_back_Click);
             // 
-            // panel_bate
+            // panel_details
             // 
-            this.panel_bate.Controls.Add(this.groupBox1);
-            this.panel_bate.Dock = DockStyle.Fill;
-            this.panel_bate.Location = new Point(0, 0);
-            this.panel_bate.Margin = new Padding(0);
-            this.panel_bate.Name = "panel_bate";
-            this.panel_bate.Padding = new Padding(0, 0, 0, 3);
-            this.panel_bate.Size = new Size(951, 414);
-            this.panel_bate.TabIndex = 2;
+            this.panel_details.Controls.Add(this.groupBox1);
+            this.panel_details.Dock = DockStyle.Fill;
+            this.panel_details.Location = new Point(0, 0);
+            this.panel_details.Margin = new Padding(0);
+            this.panel_details.Name = "panel_details";
+            this.panel_details.Padding = new Padding(0, 0, 0, 3);
+            this.panel_details.Size = new Size(951, 414);
+            this.panel_details.TabIndex = 2;
             // 
             // groupBox1
             // 
@@ -838,8 +838,8 @@ namespace PDF_Merge
             this.groupBox1.Controls.Add(this.label12);
             this.groupBox1.Controls.Add(this.rdodateandtime);
             this.groupBox1.Controls.Add(this.groupBox6);
-            this.groupBox1.Controls.Add(this.rdo_fileseries);
-            this.groupBox1.Controls.Add(this.rdo_batenumbers);
+            this.groupBox1.Controls.Add(this.rdo_imagewatermark);
+            this.groupBox1.Controls.Add(this.rdo_textwatermark);
             this.groupBox1.Controls.Add(this.grpimagewatermark);
             this.groupBox1.Controls.Add(this.grptextwatermark);
             this.groupBox1.Dock = DockStyle.Fill;
@@ -1247,29 +1247,29 @@ namespace PDF_Merge
             this.label29.TabIndex = 32;
             this.label29.Text = "Rotation :";
             // 
-            // rdo_fileseries
+            // rdo_imagewatermark
             // 
-            this.rdo_fileseries.AutoSize = true;
-            this.rdo_fileseries.Location = new Point(185, 26);
-            this.rdo_fileseries.Name = "rdo_fileseries";
-            this.rdo_fileseries.Size = new Size(129, 21);
-            this.rdo_fileseries.TabIndex = 1;
-            this.rdo_fileseries.Text = "Image Watermark";
-            this.rdo_fileseries.UseVisualStyleBackColor = true;
-            this.rdo_fileseries.CheckedChanged += new System.EventHandler(this.rdo_fileseries_CheckedChanged);
+            this.rdo_imagewatermark.AutoSize = true;
+            this.rdo_imagewatermark.Location = new Point(185, 26);
+            this.rdo_imagewatermark.Name = "rdo_imagewatermark";
+            this.rdo_imagewatermark.Size = new Size(129, 21);
+            this.rdo_imagewatermark.TabIndex = 1;
+            this.rdo_imagewatermark.Text = "Image Watermark";
+            this.rdo_imagewatermark.UseVisualStyleBackColor = true;
+            this.rdo_imagewatermark.CheckedChanged += new System.EventHandler(this.rdo_imagewatermark_CheckedChanged);
             // 
-            // rdo_batenumbers
+            // rdo_textwatermark
             // 
-            this.rdo_batenumbers.AutoSize = true;
-            this.rdo_batenumbers.Checked = true;
-            this.rdo_batenumbers.Location = new Point(23, 26);
-            this.rdo_batenumbers.Name = "rdo_batenumbers";
-            this.rdo_batenumbers.Size = new Size(116, 21);
-            this.rdo_batenumbers.TabIndex = 2;
-            this.rdo_batenumbers.TabStop = true;
-            this.rdo_batenumbers.Text = "Text Watermark";
-            this.rdo_batenumbers.UseVisualStyleBackColor = true;
-            this.rdo_batenumbers.CheckedChanged += new System.EventHandler(this.rdo_batenumbers_CheckedChanged);
+            this.rdo_textwatermark.AutoSize = true;
+            this.rdo_textwatermark.Checked = true;
+            this.rdo_textwatermark.Location = new Point(23, 26);
+            this.rdo_textwatermark.Name = "rdo_textwatermark";
+            this.rdo_textwatermark.Size = new Size(116, 21);
+            this.rdo_textwatermark.TabIndex = 2;
+            this.rdo_textwatermark.TabStop = true;
+            this.rdo_textwatermark.Text = "Text Watermark";
+            this.rdo_textwatermark.UseVisualStyleBackColor = true;
+            this.rdo_textwatermark.CheckedChanged += new System.EventHandler(this.rdo_textwatermark_CheckedChanged);
             // 
             // grpimagewatermark
             // 
@@ -1484,7 +1484,7 @@ namespace PDF_Merge
             this.cmb_colorchooser.Size = new Size(164, 26);
             this.cmb_colorchooser.Sorted = true;
             this.cmb_colorchooser.TabIndex = 4;
-            this.cmb_colorchooser.DrawItem += new DrawItemEventHandler(this.cmb_dateplacement_DrawItem);
+            this.cmb_colorchooser.DrawItem += new DrawItemEventHandler(this.cmb_colorchooser_DrawItem);
             this.cmb_colorchooser.DropDown += new System.EventHandler(this.cmb_colorchooser_DropDown);
             this.cmb_colorchooser.SelectedIndexChanged += new System.EventHandler(this.cmb_colorchooser_SelectedIndexChanged);
             this.cmb_colorchooser.DropDownClosed += new System.EventHandler(this.cmb_colorchooser_DropDownClosed);
@@ -1611,7 +1611,7 @@ namespace PDF_Merge
             this.tabpagedetails.ResumeLayout(false);
             this.tableLayoutPanel_step2.ResumeLayout(false);
             this.sysPanel3.ResumeLayout(false);
-            this.panel_bate.ResumeLayout(false);
+            this.panel_details.ResumeLayout(false);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox3.ResumeLayout(false);

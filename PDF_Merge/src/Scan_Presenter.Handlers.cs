@@ -293,9 +293,9 @@ namespace PDF_Merge
                 m_objDataTable = new DataTable();
                 this.m_objPresenter.AddColumsInGridView();
                 this.m_objPresenter.SetColumnsWidth();
-                // getDatatable receives the fresh table created just above, after its columns
+                // setDatatable receives the fresh table created just above, after its columns
                 // exist.
-                getDatatable(m_objDataTable);
+                setDatatable(m_objDataTable);
                 Type colorType = typeof(Color);
                 // Public static properties declared on Color are the named colours, Transparent
                 // included. Their names are later turned back into colours by Color.FromName when
@@ -472,7 +472,7 @@ namespace PDF_Merge
                 m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: tabPage_splitpdf_Click" + ex);
             }
         }
-        private void chk_sourcepassword_CheckedChanged(object sender, EventArgs e)
+        private void chk_encryption_CheckedChanged(object sender, EventArgs e)
         {
             try
             {
@@ -543,7 +543,7 @@ namespace PDF_Merge
             }
         }
 
-        private void cmb_dateplacement_DrawItem(object sender, DrawItemEventArgs e)
+        private void cmb_colorchooser_DrawItem(object sender, DrawItemEventArgs e)
         {
             try
             {
@@ -571,11 +571,11 @@ namespace PDF_Merge
             { }
         }
 
-        private void rdo_fileseries_CheckedChanged(object sender, EventArgs e)
+        private void rdo_imagewatermark_CheckedChanged(object sender, EventArgs e)
         {
             try
             {
-                if (rdo_fileseries.Checked)
+                if (rdo_imagewatermark.Checked)
                 {
                     grptextwatermark.Visible = false;
                     grpimagewatermark.Visible = true;
@@ -592,15 +592,15 @@ namespace PDF_Merge
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : rdo_fileseries_CheckedChanged()" + ex);
+                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : rdo_imagewatermark_CheckedChanged()" + ex);
             }
         }
 
-        private void rdo_batenumbers_CheckedChanged(object sender, EventArgs e)
+        private void rdo_textwatermark_CheckedChanged(object sender, EventArgs e)
         {
             try
             {
-                if (rdo_batenumbers.Checked)
+                if (rdo_textwatermark.Checked)
                 {
                     grptextwatermark.Visible = true;
                     grpimagewatermark.Visible = false;
@@ -621,7 +621,7 @@ namespace PDF_Merge
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : rdo_batenumbers_CheckedChanged()" + ex);
+                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : rdo_textwatermark_CheckedChanged()" + ex);
             }
         }
 

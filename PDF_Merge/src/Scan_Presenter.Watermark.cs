@@ -199,7 +199,7 @@ namespace PDF_Merge
             bool isCommonSettingSaved = false;
             try
             {
-                if (rdo_batenumbers.Checked)
+                if (rdo_textwatermark.Checked)
                 {
                     if (string.IsNullOrEmpty(txtwatermark.Text))
                     {
@@ -227,7 +227,7 @@ namespace PDF_Merge
                     Common.str_TextWatermark = txtwatermark.Text;
                 }
 
-                if (rdo_fileseries.Checked)
+                if (rdo_imagewatermark.Checked)
                 {
                     if (string.IsNullOrEmpty(txtimagepath.Text))
                     {
@@ -507,7 +507,7 @@ namespace PDF_Merge
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : rdo_fileseries_CheckedChanged()" + ex);
+                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : rdo_imagewatermark_CheckedChanged()" + ex);
             }
         }
 

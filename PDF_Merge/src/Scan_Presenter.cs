@@ -27,7 +27,7 @@ namespace PDF_Merge
         private System.ComponentModel.BackgroundWorker Process_BWorker;
         private DataTable m_objDataTable = null;
         private static ILog m_objLogFile = null;
-        int Checkgrid = 0;
+        int MissingPasswordCount = 0;
         private MainForm _mainForm = null;
         private string m_folderPath = null;
         private bool IsPasswordEmpty;
@@ -89,7 +89,7 @@ namespace PDF_Merge
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel_step2;
         private SysFramework.Tools.SysPanel.SysPanel sysPanel3;
         public SysFramework.Tools.SysButton.SysButton sysButton_back;
-        private System.Windows.Forms.Panel panel_bate;
+        private System.Windows.Forms.Panel panel_details;
         public SysFramework.Tools.SysButton.SysButton sysbtnPreview;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.GroupBox groupBox6;
@@ -140,8 +140,8 @@ namespace PDF_Merge
         public System.Windows.Forms.ComboBox cmbfilter;
         public System.Windows.Forms.TextBox txtfiltervalue;
         public System.Windows.Forms.RadioButton rdodateandtime;
-        public System.Windows.Forms.RadioButton rdo_fileseries;
-        public System.Windows.Forms.RadioButton rdo_batenumbers;
+        public System.Windows.Forms.RadioButton rdo_imagewatermark;
+        public System.Windows.Forms.RadioButton rdo_textwatermark;
         public System.Windows.Forms.ComboBox cmbdatetime;
         public System.Windows.Forms.CheckBox chkImageScale;
         public System.Windows.Forms.TextBox txtimagepath;
@@ -248,7 +248,7 @@ namespace PDF_Merge
                 {
                     return;
                 }
-                Checkgrid = 0;
+                MissingPasswordCount = 0;
                 Common.IsFoldersBrowsing = true;
                 // DoWork runs on a worker thread, so the spinner is added through BeginInvoke on
                 // the UI thread.
@@ -280,7 +280,7 @@ namespace PDF_Merge
                         // opened.
                         if (pdfDocument == null && row.Cells[2].Value.ToString() == string.Empty || row.Cells[2].Value.ToString() == "Enter Password")
                         {
-                            Checkgrid += 1;
+                            MissingPasswordCount += 1;
                             IsPasswordEmpty = true;
                         }
                     }
@@ -324,7 +324,7 @@ namespace PDF_Merge
                     // alert instead.
                     if (m_objDataTable.Rows.Count > 1)
                     {
-                        if (m_objDataTable.Rows.Count != Checkgrid)
+                        if (m_objDataTable.Rows.Count != MissingPasswordCount)
                         {
                             // If the user clicks Yes on the message dialog
                             Common.isAddNext = true;
@@ -349,7 +349,7 @@ namespace PDF_Merge
                         else
                         {
                             SysFramework.Tools.SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, "Please enter password or add more files to proceed further.", Choice.OKOnly, IconType.Information);
-                            Checkgrid = 0;
+                            MissingPasswordCount = 0;
                             IsPasswordEmpty = false;
                             Common.SucessfullyScanned = false;
                             return;
@@ -358,7 +358,7 @@ namespace PDF_Merge
                     else
                     {
                         SysFramework.Tools.SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, "Please enter password or add more files to proceed further.", Choice.OKOnly, IconType.Information);
-                        Checkgrid = 0;
+                        MissingPasswordCount = 0;
                         IsPasswordEmpty = false;
                         Common.SucessfullyScanned = false;
                         return;
@@ -462,9 +462,9 @@ namespace PDF_Merge
         /// This will act as reference to the data table.
         /// </summary>
         /// <param name="p_objDataTable"></param>
-        public void getDatatable(DataTable p_objDataTable)
+        public void setDatatable(DataTable p_objDataTable)
         {
-            string strfunctionName = "getDatatable";
+            string strfunctionName = "setDatatable";
             try
             {
                 m_objDataTable = p_objDataTable;

@@ -74,11 +74,11 @@ namespace PDF_Merge.Tests
         public void GenerateChecksTheImageAndThePageValues()
         {
             GoToSettings(MakePdf("a.pdf"));
-            Set<RadioButton>("rdo_fileseries", c => c.Checked = true);
+            Set<RadioButton>("rdo_imagewatermark", c => c.Checked = true);
             Assert.Equal("Please select image for Watermark.", GenerateAlert());
             Set<TextBox>("txtimagepath", c => c.Text = Path.Combine(Dir, "missing.png"));
             Assert.Equal("Please select valid image path for Watermark.", GenerateAlert());
-            Set<RadioButton>("rdo_batenumbers", c => c.Checked = true);
+            Set<RadioButton>("rdo_textwatermark", c => c.Checked = true);
             Set<TextBox>("txtwatermark", c => c.Text = "DRAFT");
             Set<ComboBox>("cmbfilter", c => Choose(c, "Page Numbers"));
             Assert.Equal("Please enter valid values for Page Numbers.", GenerateAlert());
