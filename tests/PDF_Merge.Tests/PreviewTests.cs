@@ -41,6 +41,8 @@ namespace PDF_Merge.Tests
             Gui.Run(() => Gui.Find<TextBox>(Main, "txtwatermark").Text = "CONFIDENTIAL");
             Click("sysbtnPreview");
             Assert.Contains("The preview cannot be shown", Gui.Answer("OK"));
+            // As for a user, that preview window is gone before Preview is clicked again.
+            Gui.WaitUntil(() => !Application.OpenForms.OfType<frmPreview>().Any());
             Gui.Run(() => View.gv_Files.Rows[0].Cells[2].Value = "secret");
             Click("sysbtnPreview");
             Assert.Equal(1, PreviewPages());
