@@ -2,27 +2,6 @@ using System.Windows.Forms;
 namespace PDF_Merge {
     public partial class Scan_Presenter : UserControl {
         /// <summary>
-        /// function to show cancel window
-        /// </summary>
-        private void ShowC() => scanning.ShowDialog();
-
-        /// <summary>
-        /// function to hide cancel window
-        /// </summary>
-        private void HideC() => scanning.Hide();
-
-        /// <summary>
-        /// Hiding a form shown with ShowDialog ends its modal loop and returns control to the
-        /// caller that showed it.
-        /// </summary>
-        private void HideCanc() => scanning.Hide();
-
-        /// <summary>
-        /// function to hide cancel window
-        /// </summary>
-        private void DoHideCancelWindow() => scanning.Hide();
-
-        /// <summary>
         /// function to be used to set grid data source
         /// </summary>
         private void SetGV() {
@@ -46,11 +25,11 @@ namespace PDF_Merge {
         /// </summary>
         private void InvokeScanningWindow() => scanning.ShowDialog();
 
-        private void HideCnacAct() => scanning.Hide();
-
+        /// <summary>
+        /// Hiding a form shown with ShowDialog ends its modal loop and returns control to the
+        /// caller that showed it.
+        /// </summary>
         private void HideScanningWindow() => scanning.Hide();
-
-        private void HideCancelWindow() => scanning.Hide();
 
         /// <summary>
         /// Commits a password being typed before the folder scan rebinds the grid.
