@@ -278,7 +278,7 @@ namespace PDF_Merge
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: tabPage_splitpdf_Click" + ex);
+                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: btn_next_Click" + ex);
             }
         }
         private void Scan_Presenter_Load(object sender, EventArgs e)
@@ -412,7 +412,7 @@ namespace PDF_Merge
 
         private void btn_changepath_Click(object sender, EventArgs e)
         {
-            string strFunctionName = "btn_split_destination_Click";
+            string strFunctionName = "btn_changepath_Click";
             try
             {
                 LoadNewFolderSource();
@@ -469,7 +469,7 @@ namespace PDF_Merge
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: tabPage_splitpdf_Click" + ex);
+                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: tabControl_split_merge_Selecting" + ex);
             }
         }
         private void chk_encryption_CheckedChanged(object sender, EventArgs e)
@@ -484,7 +484,7 @@ namespace PDF_Merge
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: radio_print_CheckedChanged()" + ex);
+                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name: chk_encryption_CheckedChanged()" + ex);
             }
         }
 
@@ -701,7 +701,7 @@ namespace PDF_Merge
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : sysButton_moveup_Click" + ex);
+                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : sysButton_movedown_Click" + ex);
             }
 
         }

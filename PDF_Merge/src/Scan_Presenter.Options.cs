@@ -215,7 +215,7 @@ namespace PDF_Merge
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : numericRotationDigree_KeyPress()" + ex);
+                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : numericRotationDigree_Leave()" + ex);
             }
         }
 
@@ -245,7 +245,7 @@ namespace PDF_Merge
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : numericRotationDigree_KeyPress()" + ex);
+                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : txtfiltervalue_KeyPress()" + ex);
             }
         }
 

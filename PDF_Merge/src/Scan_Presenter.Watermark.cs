@@ -507,7 +507,7 @@ namespace PDF_Merge
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : rdo_imagewatermark_CheckedChanged()" + ex);
+                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : rdodateandtime_CheckedChanged()" + ex);
             }
         }
 
@@ -719,7 +719,7 @@ namespace PDF_Merge
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : cmbRotation_SelectedIndexChanged()" + ex);
+                m_objLogFile.Error("Class Name: " + m_strclassName + "Function Name : cmbPluseMinus_SelectedIndexChanged()" + ex);
             }
         }
 

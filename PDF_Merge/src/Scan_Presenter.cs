@@ -289,7 +289,7 @@ namespace PDF_Merge
             catch (Exception ex)
             {
 
-                m_objLogFile.Error(string.Concat("Class Name: ", m_strclassName, "Function Name: tabPage_splitpdf_Click", ex));
+                m_objLogFile.Error(string.Concat("Class Name: ", m_strclassName, "Function Name: Process_Backgroundworker", ex));
             }
         }
         private void Process_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -688,7 +688,7 @@ namespace PDF_Merge
                 }
                 catch (Exception ex)
                 {
-                    m_objLogFile.Error(string.Concat("Class Name: ", m_strclassName, "Function Name: tabPage_splitpdf_Click", ex));
+                    m_objLogFile.Error(string.Concat("Class Name: ", m_strclassName, "Function Name: btn_merge_Click", ex));
                 }
 
                 // The password scan runs on a worker. Moving to the settings tab happens in
